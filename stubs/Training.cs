@@ -118,8 +118,14 @@ namespace Mitov.IntelligenceLab
         }
     }
 
+    /// <summary>
+    /// Resilient back-propagation over the whole batch in each pass.
+    /// </summary>
     public class NeuralNetworkRPropTrain : NeuralNetworkTrain
     {
+        private double[] m_Steps;
+        private double[] m_LastGradient;
+
         public NeuralNetworkRPropTrain(IContainer Container) : base(Container)
         {
         }
@@ -128,12 +134,33 @@ namespace Mitov.IntelligenceLab
 
         protected override void Start(int WeightCount)
         {
+            m_Steps = new double[WeightCount];
+            m_LastGradient = new double[WeightCount];
+            for (int Index = 0; Index < WeightCount; ++Index)
+                m_Steps[Index] = Weights.Initial;
         }
 
         protected override double Pass(double[] Gradient)
         {
-            // Resilient back-propagation is not written yet.
-            throw new NotImplementedException();
+            Array.Clear(Gradient, 0, Gradient.Length);
+            double Error = 0;
+            for (int Sample = 0; Sample < NeuralNetwork.m_Samples.Length; ++Sample)
+                Error += NeuralNetwork.AddGradient(Sample, Gradient);
+
+            for (int Index = 0; Index < Gradient.Length; ++Index)
+            {
+                // The step grows while the gradient keeps its sign and shrinks when it flips.
+                double SameSign = Gradient[Index] * m_LastGradient[Index];
+                if (SameSign > 0)
+                    m_Steps[Index] = Math.Min(m_Steps[Index] * Weights.Plus, Weights.Max);
+                else if (SameSign < 0)
+                    m_Steps[Index] = Math.Max(m_Steps[Index] * Weights.Minus, Weights.Min);
+
+                NeuralNetwork.m_Weights[Index] -= Math.Sign(Gradient[Index]) * m_Steps[Index];
+                m_LastGradient[Index] = Gradient[Index];
+            }
+
+            return Error;
         }
     }
 }

@@ -9,6 +9,7 @@ namespace ILNeuralNetworkDemo.Tests
     {
         [Theory]
         [InlineData("Backprop")]
+        [InlineData("RProp")]
         public void ClickPaintsThePlaneSplitWithTheSamplesOnTop(string ButtonText)
         {
             using (Form1 Form = new Form1())
