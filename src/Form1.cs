@@ -34,6 +34,8 @@ namespace ILNeuralNetworkDemo
             Mitov.SignalLab.RealMatrixBuffer Outputs = new Mitov.SignalLab.RealMatrixBuffer(100, 1);
 
             Bitmap Image = new Bitmap(500, 500);
+            if (m_Graphics != null)
+                m_Graphics.Dispose();
             // Must be set before the prediction loop, because neuralNetwork1_Result draws into it.
             m_Graphics = Graphics.FromImage(Image);
 
@@ -74,6 +76,8 @@ namespace ILNeuralNetworkDemo
                 m_Graphics.FillEllipse(Brushes.Lime, (float)Inputs[Index + 50][0], (float)Inputs[Index + 50][1], 5, 5);
             }
 
+            if (pictureBox1.Image != null)
+                pictureBox1.Image.Dispose();
             pictureBox1.Image = Image;
             pictureBox1.Invalidate();
         }
@@ -84,6 +88,8 @@ namespace ILNeuralNetworkDemo
             Mitov.SignalLab.RealMatrixBuffer Outputs = new Mitov.SignalLab.RealMatrixBuffer(100, 1);
 
             Bitmap Image = new Bitmap(500, 500);
+            if (m_Graphics != null)
+                m_Graphics.Dispose();
             m_Graphics = Graphics.FromImage(Image);
 
             for (int Index = 0; Index < 50; ++Index)
@@ -119,6 +125,8 @@ namespace ILNeuralNetworkDemo
                 m_Graphics.FillEllipse(Brushes.Lime, (float)Inputs[Index + 50][0], (float)Inputs[Index + 50][1], 5, 5);
             }
 
+            if (pictureBox1.Image != null)
+                pictureBox1.Image.Dispose();
             pictureBox1.Image = Image;
             pictureBox1.Invalidate();
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,7 +16,8 @@ namespace ILNeuralNetworkDemo.Tests
             using (Form1 Form = new Form1())
             {
                 Form.Show();
-                Form.Controls.OfType<Button>().Single(Button => Button.Text == ButtonText).PerformClick();
+                Button Clicked = Form.Controls.OfType<Button>().Single(Button => Button.Text == ButtonText);
+                Clicked.PerformClick();
 
                 Bitmap Image = (Bitmap)Form.Controls.OfType<PictureBox>().Single().Image;
                 Assert.Equal(Color.FromArgb(0, 0, 127).ToArgb(), Image.GetPixel(0, 0).ToArgb());
@@ -27,6 +29,10 @@ namespace ILNeuralNetworkDemo.Tests
 
                 Assert.Contains(Color.Blue.ToArgb(), Pixels);
                 Assert.Contains(Color.Lime.ToArgb(), Pixels);
+
+                // The next click's picture takes the place of this one, which is released.
+                Clicked.PerformClick();
+                Assert.Throws<ArgumentException>(() => Image.Width);
             }
         }
     }
