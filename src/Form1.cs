@@ -12,7 +12,7 @@ namespace ILNeuralNetworkDemo
         /// sequence, so their points differ.
         /// </summary>
         private System.Random m_RandomGen = new System.Random(123);
-        private Brush m_GreenBrush = new SolidBrush(Color.FromArgb(0, 127, 00));
+        private Brush m_GreenBrush = new SolidBrush(Color.FromArgb(0, 127, 0));
         private Brush m_BlueBrush = new SolidBrush(Color.FromArgb(0, 0, 127));
         /// <summary>
         /// Current pixel row and column; these are fields so neuralNetwork1_Result knows which
